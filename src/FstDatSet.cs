@@ -1,0 +1,170 @@
+using UnityEngine;
+using System.Collections;
+using System.IO;
+using System;
+
+/// <summary>
+/// First-run setup: creates the data folder and zero-filled files, and saves the schedule.
+/// </summary>
+public class FstDatSet : MonoBehaviour {
+    public UnityEngine.UI.Text NMN;
+
+
+    private string SaveDat;
+    private string SaveAll;
+    private int i;
+    private int s;
+    private int ChargeMax;
+    private int LDS;
+
+    private string ScoreName = "Score.txt";
+    private string StackName = "Stack.txt";
+    private string MeetName = "Meet.txt";
+
+
+    private string[] Hed = new string[7] { "D1,", "D2,", "D3,", "D4,", "D5,", "D6,", "AL," };
+
+    
+    
+
+	void Start () {
+        // Runs once per install; the "FstLoad" key set below blocks any repeat.
+        if (!PlayerPrefs.HasKey("FstLoad"))
+        {
+            LoadLocalStageData();
+
+            
+            LDS = DateTime.Now.Day;
+            PlayerPrefs.SetInt("LSave", LDS);
+        
+            // Six consecutive days from today, e.g. on the 28th "28,29,30,31,32,33"; past month
+            // end these days never match a real date.
+            PlayerPrefs.SetString("SkeDSet", LDS.ToString() + "," + (LDS + 1).ToString() + "," + (LDS + 2).ToString() + "," + (LDS + 3).ToString() + "," + (LDS + 4).ToString() + "," + (LDS + 5).ToString());
+
+
+            if (!PlayerPrefs.HasKey("MaxCharge"))
+            {
+                PlayerPrefs.SetInt("MaxCharge", 30);
+            }
+            else
+            {
+                ChargeMax = PlayerPrefs.GetInt("MaxCharge");
+                // ０の場合は３０に戻す
+                if (ChargeMax == 0)
+                {
+                    PlayerPrefs.SetInt("MaxCharge", 30);
+                }
+            }
+
+            PlayerPrefs.SetInt("FstLoad", 1);
+
+          
+
+            // Seven records of a header and 30 zeros, each ending in '/', so splitting gives eight
+            // parts with an empty last one.
+            for (s = 0; s <= 6; s++)
+            {
+                SaveDat = Hed[s];
+                for (i = 0; i <= 29; i++)
+                {
+                    SaveDat = SaveDat + "0,";
+
+                }
+                SaveAll = SaveAll + SaveDat + "/";
+            }
+        
+            // Each file is written only if it is missing, so existing data is kept.
+            SaveToLocal(SaveAll);
+
+            SaveToStack(SaveAll);
+
+            SaveToMeet(SaveAll);
+
+            
+
+        }
+
+    }
+
+
+    void Update () {
+
+        // Clearing these flags makes LoadStack and FSaveScore reload from the files on their next
+        // Start.
+        if (LoadStack.PageLoad)
+        {
+            LoadStack.PageLoad = false;
+        }
+        if (FSaveScore.PageLoad)
+        {
+            FSaveScore.PageLoad = false;
+        }
+        NMN.text = LoadStack.PageLoad.ToString();
+	}
+
+    public void LoadLocalStageData()
+    {
+        string path = GetPath();
+        if (!Directory.Exists(path))
+        {
+            Directory.CreateDirectory(path);
+        }
+        else
+        {
+
+        }
+    }
+
+
+    private void SaveToLocal(string json)
+    {
+
+        if (File.Exists(GetPath() + ScoreName))
+        {
+
+        }
+        else
+        {
+            File.WriteAllText(GetPath() + ScoreName, json); // ファイル生成サンプル
+
+        }
+    }
+
+
+    private void SaveToStack(string json)
+    {
+
+        if (File.Exists(GetPath() + StackName))
+        {
+
+        }
+        else
+        {
+            File.WriteAllText(GetPath() + StackName, json); // ファイル生成サンプル
+
+        }
+    }
+
+    private void SaveToMeet(string json)
+    {
+
+        if (File.Exists(GetPath() + MeetName))
+        {
+
+        }
+        else
+        {
+            
+            File.WriteAllText(GetPath() + MeetName, json); // ファイル生成サンプル
+
+        }
+    }
+
+
+
+    private string GetPath()
+    {
+        return Application.persistentDataPath + "/Ddate/";
+    }
+
+}

@@ -1,0 +1,54 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+
+public class UserDSave : MonoBehaviour {
+
+		public Slider stslider;
+		public Slider mslider;
+
+		float Stack;
+		float Meet;
+
+		private int StackSI;
+	
+		private string StackName;
+		private string LoadName;
+
+		string StackLoad;
+		string StackLoadM;
+		string LoadMeet;
+		string NMT;
+
+		// Use this for initialization
+		void Start () {
+	
+		}
+
+		public void OnClick(){
+
+			Stack = stslider.value;
+			Meet = mslider.value;
+			StackSI = NMSlider.StackNI;
+
+			StackLoad = "Stack" + StackSI.ToString();
+			LoadName = PlayerPrefs.GetString (StackLoad);
+			// Stores the stack as a string under the same "Stack<i>" key that StackBar reads with
+			// GetInt, which then returns its default.
+			PlayerPrefs.SetString (StackLoad,Stack.ToString());
+
+			StackLoadM = "StackM" + StackSI.ToString();
+
+			LoadMeet = PlayerPrefs.GetString (StackLoad);
+
+			PlayerPrefs.SetString (StackLoadM,Meet.ToString());
+
+
+			// Remembers the last edited player index as a string under "mslideD".
+			PlayerPrefs.SetString ("mslideD",StackSI.ToString());
+
+			Application.LoadLevel("StackM");
+
+		}
+
+}
