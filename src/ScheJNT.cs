@@ -47,11 +47,11 @@ public class ScheJNT : MonoBehaviour {
 	}
 
 	public void OnClick(){
-		// The coroutine only starts here; FM, FD, EM and ED are read before the download finishes,
-		// so they hold the values from an earlier click, and on the first click int.Parse gets
-		// null and throws.
 		StartCoroutine("LoadText");
+	}
 
+	// Runs once LoadText has set FM, FD, EM and ED from the download.
+	void ScheSet(){
 		MI = int.Parse(FM);
 		DI = int.Parse(FD);
 
@@ -134,5 +134,6 @@ public class ScheJNT : MonoBehaviour {
 		EM = stArrayData[4];
 		ED = stArrayData[5];
 
+		ScheSet();
 	}
 }
