@@ -21,7 +21,8 @@ public class Dateset : MonoBehaviour {
 
     private string Ddats;
     private string js;
-    private string WDay;
+    // Static like DMCHK, so later loads of this scene still show the day's name.
+    private static string WDay;
     private static bool DMCHK;
 
     private string dataName = "Name.txt";
@@ -110,8 +111,6 @@ public class Dateset : MonoBehaviour {
             DMCHK = true;
 
         }
-        // WDay is set only on the first pass; on later loads it is null and the label shows only
-        // the date.
         DD.text = Dmo.ToString() + "月" + Dt.ToString() + "日/" + WDay;
 
         PlayerPrefs.SetString("mslideD", "0");

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using System.IO;
 
 /// <summary>
-/// Reads the files straight from disk and totals stacks over the first five day records.
+/// Reads the files straight from disk and totals stacks over the six day records.
 /// </summary>
 public class LoadTotalDat : MonoBehaviour
 {
@@ -97,8 +97,14 @@ for(i=0;i<=29;i++)
 STN[i]=STN[i]+REV[i];
 }
 
-// Record 5, the sixth day, is left out of the total.
 DLV=st[4];
+REVDLV();
+for(i=0;i<=29;i++)
+{
+STN[i]=STN[i]+REV[i];
+}
+
+DLV=st[5];
 REVDLV();
 for(i=0;i<=29;i++)
 {

@@ -72,12 +72,10 @@ int[] Meets=new int[30];
 string[] SNames=new string[30];
 public static string[] NameD=new string[10];
 	string[] stArrayData;
-	static Dictionary<string,string> SCNAME;
 
 
 	// Use this for initialization
     void Start () {
-SCNAME=new Dictionary<string, string>();
 ScD=new List<int>();
 LDFLSTK();
 
@@ -86,16 +84,6 @@ for(i=0;i<=29;i++)
 StackName = "StackNM"+i.ToString();
 LoadName = PlayerPrefs.GetString (StackName);
 SNames[i]=LoadName;
-
-// Totals below 1 are replaced with the slot number, so players without data still get distinct
-// keys.
-if(STALL[i]>=1){
-}else{
-STALL[i]=i;
-}
-// Add throws on a duplicate key, which happens when two players have the same total or a total
-// equals an unused slot number.
-SCNAME.Add(STALL[i].ToString(),SNames[i]);
 
 
 }
@@ -112,17 +100,16 @@ MaxHM=10;
 
 for(i=0;i<=29;i++)
 {
-SSD=STALL[i];
-ScD.Add(SSD);
+ScD.Add(i);
 }
-// Sort and then Reverse give descending totals, so scores[0] is the highest.
-ScD.Sort();
-ScD.Reverse();
+// Slots ordered by total, highest first; on a tie the lower slot comes first, so scores[0] is the
+// highest and each slot is ranked once.
+ScD.Sort((a,b)=>STALL[a]!=STALL[b]?STALL[b].CompareTo(STALL[a]):a.CompareTo(b));
 
 // The loop runs 0 to 10 inclusive, so eleven entries are copied and the eleventh is never shown.
 for(i=0;i<=MaxHM;i++)
 {
-scores[i]=ScD[i];
+scores[i]=STALL[ScD[i]];
 }
 
 
@@ -136,8 +123,8 @@ for(i=0;i<=9;i++)
 {
 StackName="StackNM"+i.ToString();
 LoadName = PlayerPrefs.GetString (StackName);
-// Maps a total back to its player name; this relies on totals being unique.
-NameD[i]=SCNAME[scores[i].ToString()];
+// The name of the slot ranked here.
+NameD[i]=SNames[ScD[i]];
 }
 
 SC1.text=scores[0].ToString();

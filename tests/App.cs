@@ -15,6 +15,10 @@ public class App
     public static string Days(Func<int, int, int> value) => string.Concat(Enumerable.Range(0, 7).Select(day =>
         (day < 6 ? "D" + (day + 1) : "AL") + "," + string.Concat(Enumerable.Range(0, 30).Select(n => value(day, n) + ",")) + "/"));
 
+    /// <summary>The name screen's steps that give participant n a name (it ends in scene NMChange).</summary>
+    public static string Name(int n, string name) =>
+        $"type IFText {name}\nadd ChangeName\nslide ChangeName/mslider {n}\ncall ChangeName.OnClick\n";
+
     public string Ddate(string name) => File.ReadAllText(Path.Combine(Data, "Ddate", name));
 
     /// <summary>Writes a data file as an earlier run would have left it.</summary>
