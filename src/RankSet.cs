@@ -46,7 +46,6 @@ static string[] SCOD4=new string[30];
 static string[] SCOD5=new string[30];
 static string[] SCOD6=new string[30];
 	
-static int SSD;
 static int DSD;
 
 public static bool PageLoad;
