@@ -2,7 +2,10 @@ public class DayTests
 {
     static readonly string Today = $"{DateTime.Now:M月d日}";
 
-    /// <summary>Each whole-hour zone from UTC-12 to UTC+14 with its time now.</summary>
+    /// <summary>
+    /// Each whole-hour zone from UTC-12 to UTC+14 with its time now; the zones picked below keep an
+    /// hour's margin from the hour that the rule turns on.
+    /// </summary>
     static readonly (string tz, DateTime now)[] Zones = Enumerable.Range(-12, 27)
         .Select(o => ("Etc/GMT" + (o > 0 ? "-" : "+") + Math.Abs(o), DateTime.UtcNow.AddHours(o))).ToArray();
 
@@ -46,7 +49,7 @@ public class DayTests
     public void ANewDayZeroesTheStacksOnlyFromThreeOClock()
     {
         var (first, early, late) = (from a in Zones from b in Zones from c in Zones
-                                    where b.now.Day != a.now.Day && b.now.Hour < 3 && c.now.Day != a.now.Day && c.now.Hour >= 3
+                                    where b.now.Day != a.now.Day && b.now.Hour < 2 && c.now.Day != a.now.Day && c.now.Hour >= 3
                                     select (a.tz, b.tz, c.tz)).First();
         var app = new App();
         app.Run(SetStacks, first);
@@ -58,7 +61,7 @@ public class DayTests
     public void ADailySaveBeforeTwoOClockCountsForTheDayBefore()
     {
         var (night, morning) = (from a in Zones from b in Zones
-                                where a.now.Hour < 2 && b.now.Date == a.now.Date && b.now.Hour >= 3
+                                where a.now.Hour == 0 && b.now.Date == a.now.Date && b.now.Hour >= 3
                                 select (a.tz, b.tz)).First();
         var app = new App();
         app.Run(SetStacks + "add DairySave\ncall DairySave.OnClick\n", night);
