@@ -3,7 +3,10 @@ namespace UnityEngine
 {
     public class GUIText : Component
     {
-        public string text { get; set; } = "";
+        string content = "";
+
+        /// <summary>Like Unity's, null is taken as "".</summary>
+        public string text { get => content; set => content = value ?? ""; }
     }
 }
 
@@ -11,7 +14,10 @@ namespace UnityEngine.UI
 {
     public class Text : Component
     {
-        public string text { get; set; } = "";
+        string content = "";
+
+        /// <summary>Like Unity's, null is taken as "".</summary>
+        public string text { get => content; set => content = value ?? ""; }
     }
 
     public class Slider : Component
