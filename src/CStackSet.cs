@@ -54,14 +54,14 @@ public class CStackSet : MonoBehaviour {
 
     }
     /// <summary>
-    /// Leaves UDS at 0 when the key is missing or empty; a non-numeric value makes int.Parse throw.
+    /// Leaves UDS at 0 when the key is missing.
     /// </summary>
     private void DNumChk(string Dkey)
 
     {
         if (PlayerPrefs.HasKey(Dkey as string))
         {
-            STNM = PlayerPrefs.GetString(Dkey as string);
+            STNM = PlayerPrefs.GetInt(Dkey as string).ToString();
 
             if (!string.IsNullOrEmpty(STNM))
             {

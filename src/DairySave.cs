@@ -130,7 +130,7 @@ public class DairySave : MonoBehaviour
     {
         if (PlayerPrefs.HasKey(Dkey as string))
         {
-            STN = PlayerPrefs.GetString(Dkey as string);
+            STN = PlayerPrefs.GetInt(Dkey as string).ToString();
 
             if (!string.IsNullOrEmpty(STN))
             {

@@ -129,6 +129,7 @@ public class Dateset : MonoBehaviour {
                 PlayerPrefs.SetInt(StackLoad, 0);
 
             }
+            PlayerPrefs.SetInt("LSave", Dt);
             DReset = true;
         }
 

@@ -14,12 +14,11 @@ public class DayLoadCD : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // This read never lasts, because the if/else after it always assigns DDM again.
         if (DChangeS.DchangeOK == 5)
         {
             DDM = PlayerPrefs.GetInt("ChgDairy");
         }
-        if (DChangeS.DchangeOK <= 2)
+        else if (DChangeS.DchangeOK <= 2)
         {
             DDM = PlayerPrefs.GetInt("NowDairy");
 

@@ -37,9 +37,8 @@ public class FstDatSet : MonoBehaviour {
             LDS = DateTime.Now.Day;
             PlayerPrefs.SetInt("LSave", LDS);
         
-            // Six consecutive days from today, e.g. on the 28th "28,29,30,31,32,33"; past month
-            // end these days never match a real date.
-            PlayerPrefs.SetString("SkeDSet", LDS.ToString() + "," + (LDS + 1).ToString() + "," + (LDS + 2).ToString() + "," + (LDS + 3).ToString() + "," + (LDS + 4).ToString() + "," + (LDS + 5).ToString());
+            // Six consecutive days from today, e.g. on 30 June "30,1,2,3,4,5".
+            PlayerPrefs.SetString("SkeDSet", LDS.ToString() + "," + DateTime.Now.AddDays(1).Day.ToString() + "," + DateTime.Now.AddDays(2).Day.ToString() + "," + DateTime.Now.AddDays(3).Day.ToString() + "," + DateTime.Now.AddDays(4).Day.ToString() + "," + DateTime.Now.AddDays(5).Day.ToString());
 
 
             if (!PlayerPrefs.HasKey("MaxCharge"))

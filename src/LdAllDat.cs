@@ -242,20 +242,19 @@ public static void DAYSSET(int DAY){
 SSD=int.Parse(SCOD1[DAY]);
 DSD=int.Parse(SCOD2[DAY]);
 DAYS[0]="予選"+SCOD1[DAY];
-// A drop in score prints as "+-20", since the "+" is always prepended.
-DAYS[1]="本戦一戦目"+SCOD2[DAY]+"/"+"+"+(DSD-SSD);
+DAYS[1]="本戦一戦目"+SCOD2[DAY]+"/"+(DSD-SSD).ToString("+0;-0");
 SSD=int.Parse(SCOD2[DAY]);
 DSD=int.Parse(SCOD3[DAY]);
-DAYS[2]="本戦二戦目"+SCOD3[DAY]+"/"+"+"+(DSD-SSD);
+DAYS[2]="本戦二戦目"+SCOD3[DAY]+"/"+(DSD-SSD).ToString("+0;-0");
 SSD=int.Parse(SCOD3[DAY]);
 DSD=int.Parse(SCOD4[DAY]);
-DAYS[3]="本戦三戦目"+SCOD4[DAY]+"/"+"+"+(DSD-SSD);
+DAYS[3]="本戦三戦目"+SCOD4[DAY]+"/"+(DSD-SSD).ToString("+0;-0");
 SSD=int.Parse(SCOD4[DAY]);
 DSD=int.Parse(SCOD5[DAY]);
-DAYS[4]="本戦四戦目"+SCOD5[DAY]+"/"+"+"+(DSD-SSD);
+DAYS[4]="本戦四戦目"+SCOD5[DAY]+"/"+(DSD-SSD).ToString("+0;-0");
 SSD=int.Parse(SCOD5[DAY]);
 DSD=int.Parse(SCOD6[DAY]);
-DAYS[5]="本戦五戦目"+SCOD6[DAY]+"/"+"+"+(DSD-SSD);
+DAYS[5]="本戦五戦目"+SCOD6[DAY]+"/"+(DSD-SSD).ToString("+0;-0");
 
 }
 

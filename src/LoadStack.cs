@@ -72,7 +72,7 @@ for(i=0;i<=29;i++)
 {
 NV=stt[i+1];
 StackName="StackM"+i.ToString();
-PlayerPrefs.SetString(StackName,NV);
+PlayerPrefs.SetInt(StackName,int.Parse(NV));
 }
 
 }
@@ -80,14 +80,14 @@ PlayerPrefs.SetString(StackName,NV);
 void LDFLSTK(){
 
 LDSTALL=LoadGameDate.AllStack;
-string[] st=LDSTALL.Split('/');
+string[] st=LoadGameDate.AllStack.Split('/');
 DLV=st[DDM];
 string[] stt=DLV.Split(',');
 for(i=0;i<=29;i++)
 {
 NV=stt[i+1];
 StackName="Stack"+i.ToString();
-PlayerPrefs.SetString(StackName,NV);
+PlayerPrefs.SetInt(StackName,int.Parse(NV));
 }
 
 }
@@ -123,7 +123,7 @@ SaveALL=Hed[DDM];
 	for(i=0;i<=29;i++)
 	{
 StackName="Stack"+i.ToString();
-	SST=PlayerPrefs.GetString(StackName);
+	SST=PlayerPrefs.GetInt(StackName).ToString();
 	SIT=int.Parse(SST);
 	
 	// Negative values are stored as zero.
@@ -135,7 +135,7 @@ StackName="Stack"+i.ToString();
 	}
 	// Drops the trailing comma left by the loop.
 	SaveALL=SaveALL.Remove(SaveALL.Length -1);
-string[] st=LDSTALL.Split('/');
+string[] st=LoadGameDate.AllStack.Split('/');
 	st[DDM]=SaveALL;
 	SaveALL=string.Empty;
 	// The file always ends up with six records each followed by '/', regardless of how many were
@@ -153,7 +153,7 @@ SaveALL=Hed[DDM];
 	for(i=0;i<=29;i++)
 	{
 StackName="StackM"+i.ToString();
-	SMT=PlayerPrefs.GetString(StackName);
+	SMT=PlayerPrefs.GetInt(StackName).ToString();
 	SIT=int.Parse(SMT);
 	
 	if(SIT<1){
@@ -163,7 +163,7 @@ StackName="StackM"+i.ToString();
 	SaveALL+=SIT.ToString()+",";
 	}
 	SaveALL=SaveALL.Remove(SaveALL.Length -1);
-string[] st=LDMTALL.Split('/');
+string[] st=LoadGameDate.AllMeet.Split('/');
 	st[DDM]=SaveALL;
 	MTNOW=SaveALL;
 	SaveALL=string.Empty;

@@ -46,13 +46,13 @@ public class NMSlider : MonoBehaviour
 	NUMC.text=StackNI.ToString();
 	
 	LDMeet = "StackM"+StackNI.ToString();
-	StackM = PlayerPrefs.GetString (LDMeet);
+	StackM = PlayerPrefs.GetInt (LDMeet).ToString();
 	// Setting these slider values can fire their change handlers, which may write back to this
 	// player's keys.
 	MtSlider.value=int.Parse(StackM);
 	
 	LDStack = "Stack"+StackNI.ToString();
-	StackN = PlayerPrefs.GetString (LDStack);
+	StackN = PlayerPrefs.GetInt (LDStack).ToString();
 	StSlider.value=int.Parse(StackN);
 	// Update then refreshes the name once more on the next frame.
 	MoveSl=true;

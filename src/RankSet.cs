@@ -297,11 +297,8 @@ for(i=0;i<=29;i++)
 STNDALL=STND1[i]+STND2[i]+STND3[i]+STND4[i]+STND5[i]+STND6[i];
 StackName = "StSc"+i.ToString();
 STSCN = PlayerPrefs.GetString (StackName);
-// Throws if a player's "StSc" score was never saved.
-STSC=int.Parse(STSCN);
+STSC=string.IsNullOrEmpty(STSCN)?0:int.Parse(STSCN);
 StackName = "StackM"+i.ToString();
-// Read with GetInt, while LoadStack stores "StackM" with SetString; a key stored as a string may
-// not read back here as that number.
 STMD = PlayerPrefs.GetInt (StackName);
 
 // Example: score 50, stack total 3 and bonus 2 with both multipliers at 1000 give 50 + 3000 + 2000

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Every frame, pins the "Content" transform back to y = 30 once its world y reaches 30.
+/// Every frame, pins the "Content" transform back to y = 30 once its local y reaches 30.
 /// </summary>
 public class RectTest : MonoBehaviour
 {
@@ -20,8 +20,7 @@ RectTransform hoge;
 		{
 	// Find runs every frame and throws if no "Content" object exists.
 	hoge = GameObject.Find("Content").GetComponent<RectTransform> ();
-	yps=hoge.position.y;
-			// The test uses the world position, while the reset sets the local position.
+	yps=hoge.localPosition.y;
 			if(yps>=30)
 			{
 			pos.x=0;

@@ -21,7 +21,7 @@ public class SaveName : MonoBehaviour {
 	void Start () {
 
 		// The static flag keeps the file import to the first time this scene starts in a session.
-		if(PageLoad == false){
+		if(PageLoad == false && File.Exists(GetPath()+ dataName)){
 			LSV = LoadFromLocal();
 			// The file holds "N<i>,<name>" lines, so splitting on both ',' and '\n' puts names at
 			// odd indexes: player i's name is N[2i+1].

@@ -117,11 +117,10 @@ public class ScheJNT : MonoBehaviour {
 
 		txtReader = new StringReader(www.text);
 		string txtBuffer = string.Empty;
+		description = string.Empty;
 		while((txtBuffer = txtReader.ReadLine()) != null)
 		{
 
-			// description is never reset, so a repeated download appends and the indexes below
-			// keep reading the first copy.
 			description += txtBuffer + "\r\n";
 		}//while
 

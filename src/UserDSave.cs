@@ -33,15 +33,13 @@ public class UserDSave : MonoBehaviour {
 
 			StackLoad = "Stack" + StackSI.ToString();
 			LoadName = PlayerPrefs.GetString (StackLoad);
-			// Stores the stack as a string under the same "Stack<i>" key that StackBar reads with
-			// GetInt, which then returns its default.
-			PlayerPrefs.SetString (StackLoad,Stack.ToString());
+			PlayerPrefs.SetInt (StackLoad,(int)Stack);
 
 			StackLoadM = "StackM" + StackSI.ToString();
 
 			LoadMeet = PlayerPrefs.GetString (StackLoad);
 
-			PlayerPrefs.SetString (StackLoadM,Meet.ToString());
+			PlayerPrefs.SetInt (StackLoadM,(int)Meet);
 
 
 			// Remembers the last edited player index as a string under "mslideD".

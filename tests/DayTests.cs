@@ -46,7 +46,7 @@ public class DayTests
     }
 
     [Fact]
-    public void ANewDayZeroesTheStacksOnlyFromThreeOClock()
+    public void ANewDayZeroesTheStacksOnlyFromThreeOClockAndOnlyOnce()
     {
         var (first, early, late) = (from a in Zones from b in Zones from c in Zones
                                     where b.now.Day != a.now.Day && b.now.Hour < 2 && c.now.Day != a.now.Day && c.now.Hour >= 3
@@ -54,7 +54,8 @@ public class DayTests
         var app = new App();
         app.Run(SetStacks, first);
         Assert.Contains("StackBar0/ST: 5\nStackBar1/ST: 4\n", app.Run(ShowStacks, early));
-        Assert.Contains("StackBar0/ST: 0\nStackBar1/ST: 4\n", app.Run(ShowStacks, late));
+        Assert.Contains("StackBar0/ST: 0\nStackBar1/ST: 4\n", app.Run(ShowStacks + "slide StackBar0/mslider 6\n", late));
+        Assert.Contains("StackBar0/ST: 6\n", app.Run(ShowStacks, late));
     }
 
     [Fact]
