@@ -80,7 +80,7 @@ PlayerPrefs.SetInt(StackName,int.Parse(NV));
 void LDFLSTK(){
 
 LDSTALL=LoadGameDate.AllStack;
-string[] st=LoadGameDate.AllStack.Split('/');
+string[] st=LDSTALL.Split('/');
 DLV=st[DDM];
 string[] stt=DLV.Split(',');
 for(i=0;i<=29;i++)
