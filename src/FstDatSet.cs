@@ -34,11 +34,12 @@ public class FstDatSet : MonoBehaviour {
             LoadLocalStageData();
 
             
-            LDS = DateTime.Now.Day;
+            DateTime DTN = DateTime.Now;
+            LDS = DTN.Day;
             PlayerPrefs.SetInt("LSave", LDS);
         
             // Six consecutive days from today, e.g. on 30 June "30,1,2,3,4,5".
-            PlayerPrefs.SetString("SkeDSet", LDS.ToString() + "," + DateTime.Now.AddDays(1).Day.ToString() + "," + DateTime.Now.AddDays(2).Day.ToString() + "," + DateTime.Now.AddDays(3).Day.ToString() + "," + DateTime.Now.AddDays(4).Day.ToString() + "," + DateTime.Now.AddDays(5).Day.ToString());
+            PlayerPrefs.SetString("SkeDSet", LDS.ToString() + "," + DTN.AddDays(1).Day.ToString() + "," + DTN.AddDays(2).Day.ToString() + "," + DTN.AddDays(3).Day.ToString() + "," + DTN.AddDays(4).Day.ToString() + "," + DTN.AddDays(5).Day.ToString());
 
 
             if (!PlayerPrefs.HasKey("MaxCharge"))
