@@ -30,7 +30,7 @@ public class CStackSet : MonoBehaviour {
 
 
         StackName = "StackNM" + USERNO.ToString();
-        LoadName = PlayerPrefs.GetString(StackName as string);
+        LoadName = PlayerPrefs.GetString(StackName);
         LDStack = "Stack" + USERNO.ToString();
         // DNumChk returns through the public field UDS, so each read must be copied out before the
         // next call overwrites it.
@@ -59,9 +59,9 @@ public class CStackSet : MonoBehaviour {
     private void DNumChk(string Dkey)
 
     {
-        if (PlayerPrefs.HasKey(Dkey as string))
+        if (PlayerPrefs.HasKey(Dkey))
         {
-            STNM = PlayerPrefs.GetInt(Dkey as string).ToString();
+            STNM = PlayerPrefs.GetInt(Dkey).ToString();
 
             if (!string.IsNullOrEmpty(STNM))
             {

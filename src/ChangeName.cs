@@ -44,7 +44,7 @@ public class ChangeName : MonoBehaviour {
         // The float slider value is truncated, so 2.7 becomes participant 2.
         StackI = (int)Stack;
         StackName = "StackNM" + StackI.ToString();
-        PlayerPrefs.SetString(StackName as string, LoadName);
+        PlayerPrefs.SetString(StackName, LoadName);
 
         SaveI = StackI;
 

@@ -37,7 +37,7 @@ public class DairyLoad : MonoBehaviour
         StackName = "StackNM" + USERNO.ToString();
         // The name is read once; the score and counts are read every frame so a day change shows
         // at once.
-        STName = PlayerPrefs.GetString(StackName as string);
+        STName = PlayerPrefs.GetString(StackName);
         
 	}
 	
@@ -61,9 +61,9 @@ public class DairyLoad : MonoBehaviour
     private void DKeyChk(string Dkey,int NO)
 
     {
-        if (PlayerPrefs.HasKey(Dkey as string))
+        if (PlayerPrefs.HasKey(Dkey))
         {
-            DTB = PlayerPrefs.GetString(Dkey as string);
+            DTB = PlayerPrefs.GetString(Dkey);
 
             stArrayData = DTB.Split(',');
             UDS = int.Parse(stArrayData[NO]);

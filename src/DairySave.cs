@@ -75,7 +75,7 @@ public class DairySave : MonoBehaviour
             DSavesM = DSavesM + StackN2[i].ToString() + ",";
 
         }
-        GT.text = DSavesM.ToString();
+        GT.text = DSavesM;
         // The interval (0) and preliminary (1) share the "DairysN" and "DairysM" keys, so each
         // overwrites the other.
         if (DDM <= 1)
@@ -128,9 +128,9 @@ public class DairySave : MonoBehaviour
     private void DKeyChk(string Dkey)
 
     {
-        if (PlayerPrefs.HasKey(Dkey as string))
+        if (PlayerPrefs.HasKey(Dkey))
         {
-            STN = PlayerPrefs.GetInt(Dkey as string).ToString();
+            STN = PlayerPrefs.GetInt(Dkey).ToString();
 
             if (!string.IsNullOrEmpty(STN))
             {

@@ -44,7 +44,7 @@ public class FSaveScore : MonoBehaviour
             for (i = 0; i <= 6; i++)
             {
                 StackName = "StSA" + i.ToString();
-                PlayerPrefs.SetString(StackName as string, ori[i]);
+                PlayerPrefs.SetString(StackName, ori[i]);
 
             }
 
@@ -58,7 +58,7 @@ public class FSaveScore : MonoBehaviour
                 NV = stArrayData[s];
                 StackName = "StSc" + i.ToString();
                 s = s + 1;
-                PlayerPrefs.SetString(StackName as string, NV);
+                PlayerPrefs.SetString(StackName, NV);
 
             }
             PageLoad = true;
@@ -96,7 +96,7 @@ public class FSaveScore : MonoBehaviour
         for (i = 0; i <= 29; i++)
         {
             StackName = "StSc" + i.ToString();
-            SaveALL = SaveALL + PlayerPrefs.GetString(StackName as string) + ",";
+            SaveALL = SaveALL + PlayerPrefs.GetString(StackName) + ",";
 
         }
 
@@ -107,7 +107,7 @@ public class FSaveScore : MonoBehaviour
         StackName = SName[DD];
 
         
-        PlayerPrefs.SetString(StackName as string, SaveALL);
+        PlayerPrefs.SetString(StackName, SaveALL);
 
         NowScore = SaveALL;
 
@@ -118,7 +118,7 @@ public class FSaveScore : MonoBehaviour
         for (i = 0; i <= 5; i++)
         {
             StackName = "StSA" + i.ToString();
-            SaveALL = SaveALL + PlayerPrefs.GetString(StackName as string) + "/";
+            SaveALL = SaveALL + PlayerPrefs.GetString(StackName) + "/";
         }
 
         SaveALL = SaveALL + NowScore;
@@ -131,7 +131,7 @@ public class FSaveScore : MonoBehaviour
         LSV = SaveALL;
 
 
-        NMN.text = LSV.ToString();
+        NMN.text = LSV;
 
         Application.LoadLevel("Gate");
     }

@@ -60,7 +60,7 @@ public class SaveName : MonoBehaviour {
 		SaveToLocal(SaveALL);
 
 		LSV = SaveALL;
-		NMN.text = LSV.ToString();
+		NMN.text = LSV;
 
 
 		Application.LoadLevel ("Gate");
