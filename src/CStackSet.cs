@@ -19,7 +19,6 @@ public class CStackSet : MonoBehaviour {
     private string StackM;
     private string LDStack;
     private string LDMeet;
-    private string STNM;
 
 	// Use this for initialization
 	void Start () {
@@ -61,16 +60,7 @@ public class CStackSet : MonoBehaviour {
     {
         if (PlayerPrefs.HasKey(Dkey))
         {
-            STNM = PlayerPrefs.GetInt(Dkey).ToString();
-
-            if (!string.IsNullOrEmpty(STNM))
-            {
-                UDS = int.Parse(STNM);
-            }
-            else
-            {
-                UDS = 0;
-            }
+            UDS = PlayerPrefs.GetInt(Dkey);
         }
         else
         {

@@ -28,8 +28,7 @@ public class ChangeName : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        UnityEngine.UI.Text UItext = GameObject.Find("IFText").GetComponent<UnityEngine.UI.Text>(); 
-        LoadName = UItext.text;
+        LoadName = GameObject.Find("IFText").GetComponent<UnityEngine.UI.Text>().text;
         
         Stack = mslider.value;
 

@@ -19,7 +19,6 @@ public class DairySave : MonoBehaviour
     private static int UDS;
     private string StackLoad;
     private string StackLoadM;
-    private string STN;
     private string DSavesS;
     private string DSavesM;
     private DateTime DTM;
@@ -130,16 +129,7 @@ public class DairySave : MonoBehaviour
     {
         if (PlayerPrefs.HasKey(Dkey))
         {
-            STN = PlayerPrefs.GetInt(Dkey).ToString();
-
-            if (!string.IsNullOrEmpty(STN))
-            {
-                UDS = int.Parse(STN);
-            }
-            else
-            {
-                UDS = 0;
-            }
+            UDS = PlayerPrefs.GetInt(Dkey);
         }
         else
         {

@@ -43,24 +43,18 @@ LoadAllFile=true;
 	//ファイルを読み込み
 	private string LoadFromLocal ()
 	{
-		string json;
 		// ReadAllText throws if the Ddate folder or the file is absent; nothing here creates them.
-		json = File.ReadAllText (GetPath() + dataName);
-		return json;
+		return File.ReadAllText (GetPath() + dataName);
 	}
 	//ファイルを読み込み
 	private string LoadFromMeet ()
 	{
-		string json;
-		json = File.ReadAllText (GetPath() + MeetName);
-		return json;
+		return File.ReadAllText (GetPath() + MeetName);
 	}
 	//ファイルを読み込み
 	private string LoadFromScore ()
 	{
-		string json;
-		json = File.ReadAllText (GetPath() + ScoreName);
-		return json;
+		return File.ReadAllText (GetPath() + ScoreName);
 	}
 		//パス指定処理
 	private string GetPath(){

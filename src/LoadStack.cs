@@ -18,8 +18,6 @@ public Text NMN;
 	string SaveALL;
 	string SSaVe;
 	string DLV;
-	string SMT;
-	string SST;
 
 	
 	int s,i,SIT,LSD,DDM;
@@ -123,8 +121,7 @@ SaveALL=Hed[DDM];
 	for(i=0;i<=29;i++)
 	{
 StackName="Stack"+i.ToString();
-	SST=PlayerPrefs.GetInt(StackName).ToString();
-	SIT=int.Parse(SST);
+	SIT=PlayerPrefs.GetInt(StackName);
 	
 	// Negative values are stored as zero.
 	if(SIT<1){
@@ -153,8 +150,7 @@ SaveALL=Hed[DDM];
 	for(i=0;i<=29;i++)
 	{
 StackName="StackM"+i.ToString();
-	SMT=PlayerPrefs.GetInt(StackName).ToString();
-	SIT=int.Parse(SMT);
+	SIT=PlayerPrefs.GetInt(StackName);
 	
 	if(SIT<1){
 	SIT=0;

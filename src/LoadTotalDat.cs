@@ -117,16 +117,12 @@ STN[i]=STN[i]+REV[i];
 	//ファイルを読み込み
 	private string LoadFromLocal ()
 	{
-		string json;
-		json = File.ReadAllText (GetPath() + dataName);
-		return json;
+		return File.ReadAllText (GetPath() + dataName);
 	}
 	//ファイルを読み込み
 	private string LoadFromMeet ()
 	{
-		string json;
-		json = File.ReadAllText (GetPath() + MeetName);
-		return json;
+		return File.ReadAllText (GetPath() + MeetName);
 	}
 	
 	//パス指定処理

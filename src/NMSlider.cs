@@ -13,7 +13,7 @@ public class NMSlider : MonoBehaviour
 	public Text NMN,NUMC;
 	float Stack;
 	public static int StackNI;
-	string StackName,LoadName,StNI,LDMeet,StackM,LDStack,StackN;
+	string StackName,LoadName,StNI,LDMeet,LDStack;
 	public static bool MoveSl;
 	// Use this for initialization
 	void Start ()
@@ -46,14 +46,12 @@ public class NMSlider : MonoBehaviour
 	NUMC.text=StackNI.ToString();
 	
 	LDMeet = "StackM"+StackNI.ToString();
-	StackM = PlayerPrefs.GetInt (LDMeet).ToString();
 	// Setting these slider values can fire their change handlers, which may write back to this
 	// player's keys.
-	MtSlider.value=int.Parse(StackM);
+	MtSlider.value=PlayerPrefs.GetInt (LDMeet);
 	
 	LDStack = "Stack"+StackNI.ToString();
-	StackN = PlayerPrefs.GetInt (LDStack).ToString();
-	StSlider.value=int.Parse(StackN);
+	StSlider.value=PlayerPrefs.GetInt (LDStack);
 	// Update then refreshes the name once more on the next frame.
 	MoveSl=true;
 }

@@ -22,8 +22,7 @@ public class RankSave : MonoBehaviour
 	}
 	
 	public void OnClick(){
-	Text text = GameObject.Find("StackText").GetComponent<Text>();
-	LoadName= text.text;
+	LoadName= GameObject.Find("StackText").GetComponent<Text>().text;
 	// Throws if the text is not a whole number, and then no scene change takes place.
 	RStackN=int.Parse(LoadName);
 
@@ -33,8 +32,7 @@ public class RankSave : MonoBehaviour
 	}
 	
 	public void OnClick2(){
-	Text text = GameObject.Find("MeetText").GetComponent<Text>();
-	LN2= text.text;
+	LN2= GameObject.Find("MeetText").GetComponent<Text>().text;
 	RStackM=int.Parse(LN2);
 
 	PlayerPrefs.SetInt ("StackMEP", RStackM);

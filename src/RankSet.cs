@@ -189,8 +189,6 @@ SortChk=true;
 LDFLSTK();
 
 
-	Dictionary<string,string> scname=new Dictionary<string, string>();
-	List<int> ScD=new List<int>();
 
 StackP = PlayerPrefs.GetInt ("StackPP");
 MeetP = PlayerPrefs.GetInt ("StackMEP");

@@ -6,7 +6,6 @@ public class SaveMax : MonoBehaviour {
 
 	public Slider mslider;
 	public Text NMN;
-	private string StackName;
 	private string LoadName;
 	private float Stack;
 	private int StackI;
@@ -28,8 +27,7 @@ public class SaveMax : MonoBehaviour {
 		NMN.text = Stack.ToString();
 		StackI = (int)Stack;
 
-		StackName = "MaxCharge" ;
-		PlayerPrefs.SetInt (StackName,StackI);
+		PlayerPrefs.SetInt ("MaxCharge",StackI);
 
 	}
 

@@ -75,9 +75,7 @@ public class SaveName : MonoBehaviour {
 	}
 
 	string LoadFromLocal(){
-		string datastr = File.ReadAllText(GetPath()+ dataName);
-
-		return datastr;
+		return File.ReadAllText(GetPath()+ dataName);
 	}
 
 	string GetPath(){
