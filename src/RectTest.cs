@@ -9,7 +9,7 @@ public class RectTest : MonoBehaviour
 		Vector2 pos;
 public GUIText NMN;
 float yps;
-RectTransform hoge;
+RectTransform content;
 		// Use this for initialization
 		void Start ()
 		{
@@ -19,13 +19,13 @@ RectTransform hoge;
 		void Update ()
 		{
 	// Find runs every frame and throws if no "Content" object exists.
-	hoge = GameObject.Find("Content").GetComponent<RectTransform> ();
-	yps=hoge.localPosition.y;
+	content = GameObject.Find("Content").GetComponent<RectTransform> ();
+	yps=content.localPosition.y;
 			if(yps>=30)
 			{
 			pos.x=0;
 			pos.y=30;
-			hoge.localPosition = new Vector3(0, 30, 0);
+			content.localPosition = new Vector3(0, 30, 0);
 			
 			}
 			NMN.text=yps.ToString();
