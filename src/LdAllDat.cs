@@ -235,26 +235,26 @@ public static void SETMEET(int NUM){
 MeetHG="クラッジジャンク:"+STMD1[NUM]+"/"+STMD2[NUM]+"/"+STMD3[NUM]+"/"+STMD4[NUM]+"/"+STMD5[NUM]+"/"+STMD6[NUM];
 }
 /// <summary>
-/// DAY indexes a player slot, not a day; each line after the first shows that round's score and the
-/// gain over the previous round, e.g. 120 then 150 gives "+30".
+/// For player slot NUM, each line after the first shows that round's score and the gain over the
+/// previous round, e.g. 120 then 150 gives "+30".
 /// </summary>
-public static void DAYSSET(int DAY){
-SSD=int.Parse(SCOD1[DAY]);
-DSD=int.Parse(SCOD2[DAY]);
-DAYS[0]="予選"+SCOD1[DAY];
-DAYS[1]="本戦一戦目"+SCOD2[DAY]+"/"+(DSD-SSD).ToString("+0;-0");
-SSD=int.Parse(SCOD2[DAY]);
-DSD=int.Parse(SCOD3[DAY]);
-DAYS[2]="本戦二戦目"+SCOD3[DAY]+"/"+(DSD-SSD).ToString("+0;-0");
-SSD=int.Parse(SCOD3[DAY]);
-DSD=int.Parse(SCOD4[DAY]);
-DAYS[3]="本戦三戦目"+SCOD4[DAY]+"/"+(DSD-SSD).ToString("+0;-0");
-SSD=int.Parse(SCOD4[DAY]);
-DSD=int.Parse(SCOD5[DAY]);
-DAYS[4]="本戦四戦目"+SCOD5[DAY]+"/"+(DSD-SSD).ToString("+0;-0");
-SSD=int.Parse(SCOD5[DAY]);
-DSD=int.Parse(SCOD6[DAY]);
-DAYS[5]="本戦五戦目"+SCOD6[DAY]+"/"+(DSD-SSD).ToString("+0;-0");
+public static void DAYSSET(int NUM){
+SSD=int.Parse(SCOD1[NUM]);
+DSD=int.Parse(SCOD2[NUM]);
+DAYS[0]="予選"+SCOD1[NUM];
+DAYS[1]="本戦一戦目"+SCOD2[NUM]+"/"+(DSD-SSD).ToString("+0;-0");
+SSD=int.Parse(SCOD2[NUM]);
+DSD=int.Parse(SCOD3[NUM]);
+DAYS[2]="本戦二戦目"+SCOD3[NUM]+"/"+(DSD-SSD).ToString("+0;-0");
+SSD=int.Parse(SCOD3[NUM]);
+DSD=int.Parse(SCOD4[NUM]);
+DAYS[3]="本戦三戦目"+SCOD4[NUM]+"/"+(DSD-SSD).ToString("+0;-0");
+SSD=int.Parse(SCOD4[NUM]);
+DSD=int.Parse(SCOD5[NUM]);
+DAYS[4]="本戦四戦目"+SCOD5[NUM]+"/"+(DSD-SSD).ToString("+0;-0");
+SSD=int.Parse(SCOD5[NUM]);
+DSD=int.Parse(SCOD6[NUM]);
+DAYS[5]="本戦五戦目"+SCOD6[NUM]+"/"+(DSD-SSD).ToString("+0;-0");
 
 }
 
