@@ -7,7 +7,7 @@ public class UDMSlider : MonoBehaviour {
 
 	public Slider Mtslider;
 
-	float Stack;
+	float Meet;
 	public Text NMN;
 
 	// Use this for initialization
@@ -20,7 +20,7 @@ public class UDMSlider : MonoBehaviour {
 	//スライダー動かすと実行
 	public void MoveSlider()
 	{
-		Stack = Mtslider.value;
-		NMN.text = Stack.ToString ();
+		Meet = Mtslider.value;
+		NMN.text = Meet.ToString ();
 	}
 }
