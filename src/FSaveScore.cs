@@ -136,10 +136,10 @@ public class FSaveScore : MonoBehaviour
         Application.LoadLevel("Gate");
     }
 
-    private void SaveToLocal(string json)
+    private void SaveToLocal(string text)
     {
         // Throws if the Ddate folder does not exist; FstDatSet creates it on first run.
-        File.WriteAllText(GetPath() + dataName, json); // ファイル生成サンプル
+        File.WriteAllText(GetPath() + dataName, text); // ファイル生成サンプル
     }
 
     private string GetPath()

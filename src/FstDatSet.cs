@@ -116,7 +116,7 @@ public class FstDatSet : MonoBehaviour {
     }
 
 
-    private void SaveToLocal(string json)
+    private void SaveToLocal(string text)
     {
 
         if (File.Exists(GetPath() + ScoreName))
@@ -125,13 +125,13 @@ public class FstDatSet : MonoBehaviour {
         }
         else
         {
-            File.WriteAllText(GetPath() + ScoreName, json); // ファイル生成サンプル
+            File.WriteAllText(GetPath() + ScoreName, text); // ファイル生成サンプル
 
         }
     }
 
 
-    private void SaveToStack(string json)
+    private void SaveToStack(string text)
     {
 
         if (File.Exists(GetPath() + StackName))
@@ -140,12 +140,12 @@ public class FstDatSet : MonoBehaviour {
         }
         else
         {
-            File.WriteAllText(GetPath() + StackName, json); // ファイル生成サンプル
+            File.WriteAllText(GetPath() + StackName, text); // ファイル生成サンプル
 
         }
     }
 
-    private void SaveToMeet(string json)
+    private void SaveToMeet(string text)
     {
 
         if (File.Exists(GetPath() + MeetName))
@@ -155,7 +155,7 @@ public class FstDatSet : MonoBehaviour {
         else
         {
             
-            File.WriteAllText(GetPath() + MeetName, json); // ファイル生成サンプル
+            File.WriteAllText(GetPath() + MeetName, text); // ファイル生成サンプル
 
         }
     }

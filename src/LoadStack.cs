@@ -102,14 +102,14 @@ PlayerPrefs.SetInt ("LSave", LSD);
 	
 
 	//ファイルを保存、テキストを書き込み
-	private void SaveToLocal (string json)
+	private void SaveToLocal (string text)
 	{
-		System.IO.File.WriteAllText (GetPath() + dataName, json,System.Text.Encoding.UTF8);
+		System.IO.File.WriteAllText (GetPath() + dataName, text,System.Text.Encoding.UTF8);
 	}
 	//ファイルを保存、テキストを書き込み
-	private void SaveToMeet (string json)
+	private void SaveToMeet (string text)
 	{
-		System.IO.File.WriteAllText (GetPath() + MeetName, json,System.Text.Encoding.UTF8);
+		System.IO.File.WriteAllText (GetPath() + MeetName, text,System.Text.Encoding.UTF8);
 	}
 	//パス指定処理
 	private string GetPath(){

@@ -69,9 +69,9 @@ public class SaveName : MonoBehaviour {
 
 	//--------------------------------
 	//ローカル保存系の処理
-	void SaveToLocal(string json){
+	void SaveToLocal(string text){
 		Directory.CreateDirectory(GetPath());
-		File.WriteAllText(GetPath()+ dataName,json);
+		File.WriteAllText(GetPath()+ dataName,text);
 	}
 
 	string LoadFromLocal(){
