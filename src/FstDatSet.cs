@@ -74,7 +74,7 @@ public class FstDatSet : MonoBehaviour {
             }
         
             // Each file is written only if it is missing, so existing data is kept.
-            SaveToLocal(SaveAll);
+            SaveToScore(SaveAll);
 
             SaveToStack(SaveAll);
 
@@ -116,7 +116,7 @@ public class FstDatSet : MonoBehaviour {
     }
 
 
-    private void SaveToLocal(string text)
+    private void SaveToScore(string text)
     {
 
         if (File.Exists(GetPath() + ScoreName))

@@ -27,7 +27,7 @@ public static string AllName;
 // AllStack and AllMeet are not replaced by file contents.
 if(!LoadAllFile)
 {
-AllStack=LoadFromLocal();
+AllStack=LoadFromStack();
 AllMeet=LoadFromMeet();
 AllScore=LoadFromScore();
 LoadAllFile=true;
@@ -41,7 +41,7 @@ LoadAllFile=true;
 	}
 	
 	//ファイルを読み込み
-	private string LoadFromLocal ()
+	private string LoadFromStack ()
 	{
 		// ReadAllText throws if the Ddate folder or the file is absent; nothing here creates them.
 		return File.ReadAllText (GetPath() + dataName);

@@ -102,7 +102,7 @@ PlayerPrefs.SetInt ("LSave", LSD);
 	
 
 	//ファイルを保存、テキストを書き込み
-	private void SaveToLocal (string text)
+	private void SaveToStack (string text)
 	{
 		System.IO.File.WriteAllText (GetPath() + dataName, text,System.Text.Encoding.UTF8);
 	}
@@ -141,7 +141,7 @@ string[] st=LoadGameDate.AllStack.Split('/');
 	{
 	SaveALL+=st[i]+"/";
 	}
-	SaveToLocal(SaveALL);
+	SaveToStack(SaveALL);
 	LoadGameDate.AllStack=SaveALL;
 }
 

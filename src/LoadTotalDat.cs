@@ -66,7 +66,7 @@ STM[i]=int.Parse(NV);
 
 void LDFLSTK(){
 
-LDSTALL=LoadFromLocal();
+LDSTALL=LoadFromStack();
 string[] st=LDSTALL.Split('/');
 
 DLV=st[0];
@@ -115,7 +115,7 @@ STN[i]=STN[i]+REV[i];
 
 
 	//ファイルを読み込み
-	private string LoadFromLocal ()
+	private string LoadFromStack ()
 	{
 		return File.ReadAllText (GetPath() + dataName);
 	}
