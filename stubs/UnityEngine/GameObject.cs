@@ -15,7 +15,6 @@ namespace UnityEngine
 
         public Transform parent { get; private set; }
         public Vector3 localPosition { get; set; }
-        public Vector3 position => parent == null ? localPosition : parent.position + localPosition;
 
         public Transform Find(string name) => children.Find(child => child.gameObject.name == name);
 
@@ -90,7 +89,5 @@ namespace UnityEngine
             this.y = y;
             this.z = z;
         }
-
-        public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
     }
 }
